@@ -94,25 +94,41 @@ namespace TCPtz.Tests
         }
 
         [Fact]
-        public void ZoomFocusAndIrisButtons()
+        public void ZoomTeleAndWideUntilMouseUp()
         {
-            foreach (var button in new[] { "big", "small", "FocusAU", "FocusAD", "FocusLE" })
+            foreach (var button in new[] { "big", "small" })
             {
                 Press(button);
                 Release(button);
             }
+            Assert.Equal(new[] { "81 01 04 07 02 FF", "81 01 04 07 00 FF", "81 01 04 07 03 FF", "81 01 04 07 00 FF" }, Take());
+        }
+
+        [Fact]
+        public void FocusAutoOrManualFarAndNearUntilMouseUp()
+        {
+            Press("FocusAU");
+            foreach (var button in new[] { "FocusAD", "FocusLE" })
+            {
+                Press(button);
+                Release(button);
+            }
+            Assert.Equal(new[]
+            {
+                "81 01 04 38 02 FF",
+                "81 01 04 38 03 FF", "81 01 04 08 02 FF", "81 01 04 08 00 FF",
+                "81 01 04 38 03 FF", "81 01 04 08 03 FF", "81 01 04 08 00 FF",
+            }, Take());
+        }
+
+        [Fact]
+        public void IrisAutoUpAndDown()
+        {
             foreach (var button in new[] { "LightAU", "LightAD", "LightLE" })
             {
                 Click(button);
             }
-            Assert.Equal(new[]
-            {
-                "81 01 04 07 02 FF", "81 01 04 07 00 FF", "81 01 04 07 03 FF", "81 01 04 07 00 FF",
-                "81 01 04 38 02 FF",
-                "81 01 04 38 03 FF", "81 01 04 08 02 FF", "81 01 04 08 00 FF",
-                "81 01 04 38 03 FF", "81 01 04 08 03 FF", "81 01 04 08 00 FF",
-                "81 01 04 0B 00 FF", "81 01 04 0B 02 FF", "81 01 04 0B 03 FF",
-            }, Take());
+            Assert.Equal(new[] { "81 01 04 0B 00 FF", "81 01 04 0B 02 FF", "81 01 04 0B 03 FF" }, Take());
         }
 
         [Fact]
