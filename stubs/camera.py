@@ -14,6 +14,7 @@ import time
 LIMIT = 2267  # pan and tilt stop here, either way (F725..08DB)
 TICK = 0.1    # the position moves each 100 ms while a drive lasts
 MOVE = 0.5    # a preset recall, home or reset completes after this long
+STEP = {1: -1, 2: 1}  # drive byte 01 lowers the position, 02 raises it, 03 holds it
 
 lock = threading.Lock()
 state = {"pan": 0, "tilt": 0, "vv": 0, "ww": 0, "pp": 3, "tt": 3}
@@ -31,7 +32,7 @@ def nibbles(value):
     return [(value >> s) & 0x0F for s in (12, 8, 4, 0)]
 
 
-def signed(pos):
+def clamp(pos):
     return max(-LIMIT, min(LIMIT, pos))
 
 
@@ -40,9 +41,8 @@ def drive():
     while True:
         time.sleep(TICK)
         with lock:
-            step = {1: -1, 2: 1}
-            state["pan"] = signed(state["pan"] + step.get(state["pp"], 0) * 20 * state["vv"])
-            state["tilt"] = signed(state["tilt"] - step.get(state["tt"], 0) * 20 * state["ww"])
+            state["pan"] = clamp(state["pan"] + STEP.get(state["pp"], 0) * 20 * state["vv"])
+            state["tilt"] = clamp(state["tilt"] - STEP.get(state["tt"], 0) * 20 * state["ww"])
 
 
 def complete_later(y, pan, tilt):

@@ -110,20 +110,13 @@ namespace TCPtz.Tests
         public static List<string> Take(int waitMilliseconds = 150)
         {
             Pump(waitMilliseconds);
-            var frames = new List<string> { "" };
+            string hex;
             lock (Received)
             {
-                foreach (var b in Received)
-                {
-                    frames[frames.Count - 1] += (frames[frames.Count - 1] == "" ? "" : " ") + b.ToString("X2");
-                    if (b == 0xFF)
-                    {
-                        frames.Add("");
-                    }
-                }
+                hex = string.Join(" ", Received.Select(b => b.ToString("X2")));
                 Received.Clear();
             }
-            return frames.Where(f => f != "").ToList();
+            return hex.Replace("FF ", "FF\n").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         /// <summary>Waits until the camera has received a frame that starts with the prefix.</summary>

@@ -39,8 +39,7 @@ namespace TCPtz.Tests
                 Harness.Pump(20);
                 lock (printed)
                 {
-                    var all = printed.ToString().Replace("\r", "");
-                    if (all.Contains(text))
+                    if (printed.ToString().Contains(text))
                     {
                         printed.Clear();
                         return true;
