@@ -22,8 +22,8 @@ namespace TCPtz
         public bool prlaugostrat; // 自动转动状态
         public bool Cruisestrat; // 巡航转动状态
         /// <summary>
-        /// Set only on the UI thread when a camera reply contains "90 51 FF"; the preset tour waits
-        /// on it.
+        /// Set only on the UI thread when a camera reply contains the completion "y0 51 FF" of the
+        /// selected head (y = 8 + head, "90 51 FF" for head 1); the preset tour waits on it.
         /// </summary>
         public bool inbs = false; // 预置位到达状态
         private static WebSocket4Net.WebSocket ws;
@@ -39,6 +39,7 @@ namespace TCPtz
         public string poo = "";
         public string place = "";
         public string Cruiseinfo = "";
+        private string replyTail = "";
         /// <summary>
         /// Direction flag for the auto pan. It flips each time the reported position falls inside
         /// the window tested for that direction.
@@ -384,15 +385,16 @@ namespace TCPtz
         private void AddContent(string content)
         {
 
-            // Marshals onto the UI thread, so place, inbs and Cruiseinfo are written there only,
-            // after the serial thread has moved on.
+            // Marshals onto the UI thread, so place, replyTail and Cruiseinfo are written and inbs
+            // is set there only, after the serial thread has moved on.
             this.BeginInvoke((MethodInvoker)delegate()
             {
                 this.place = content;
-                // Every reply clears the flag. Only a chunk carrying the completion marker sets it
-                // again.
-                this.inbs = false;
-                if (content.Contains("90 51 FF")) //返回执行完成的信息
+                // The last two bytes before this chunk are kept, so a completion marker split
+                // across reads is still found. Only the preset tour clears the flag.
+                string replies = this.replyTail + content;
+                this.replyTail = replies.Substring(Math.Max(0, replies.Length - 6));
+                if (replies.Contains((8 + Convert.ToInt32(Ptznumber.SelectedItem.ToString())).ToString("X") + "0 51 FF")) //返回执行完成的信息
                 {
                     this.Cruiseinfo = content;
                     this.inbs = true;
@@ -500,9 +502,9 @@ namespace TCPtz
             if (val == "reset")
             {SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 05 FF"));errstr.Text = "还原";}
             if (val == "just")
-            {SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 59 FF 81 01 04 66 03 FF"));errstr.Text = "正向";}
+            {SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 59 FF 8" + Ptznumber.SelectedItem.ToString() + " 01 04 66 03 FF"));errstr.Text = "正向";}
             if (val == "fall")
-            {SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 59 FF 81 01 04 66 02 FF"));errstr.Text = "倒向";}
+            {SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 59 FF 8" + Ptznumber.SelectedItem.ToString() + " 01 04 66 02 FF"));errstr.Text = "倒向";}
             
             //exit boot
             if (val == "exit")
@@ -572,6 +574,10 @@ namespace TCPtz
 		//转动切换
         private void rlauto_Click(object sender, EventArgs e)
         {
+            if (Cruisestrat)
+            {
+                return;
+            }
             if (prlaugostrat == false)
             {
                 auto.Text = "停止";
@@ -662,15 +668,15 @@ namespace TCPtz
                 this.PresetBox.Enabled = true;
                 prlaugostrat = false;
                 auto.UseVisualStyleBackColor = true;
-                // The stop frame is sent before the thread is aborted. A poll already under way
-                // may still send one more move.
-                SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 01 00 00 03 03 FF"));
-                poo = "";
-
+                // The thread is aborted before the stop frame is sent, so a poll under way cannot
+                // send a move after it.
                 if (Pauto != null)
                 {
                     Pauto.Abort();
                 }
+                SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 01 00 00 03 03 FF"));
+                poo = "";
+
                 errstr.Text = "关闭云台自动转动！";
             }
         }
@@ -808,6 +814,12 @@ namespace TCPtz
 
         private void Cruise_Click(object sender, EventArgs e)
         {
+            // The tour and the auto pan would drive the head at once, so neither starts while the
+            // other runs.
+            if (prlaugostrat)
+            {
+                return;
+            }
             if (Cruisestrat == false)
             {
                 Cruise.Text = "停止";
@@ -849,10 +861,10 @@ namespace TCPtz
                         for (int i = 1; i <= 6; i++)
                         {
                             this.xiaoguo(i);
-                            this.SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 0" + i.ToString() + " FF"));
-                            // Cleared after the send, so only a reply handled after this point
-                            // releases the wait.
+                            // Cleared before the send, so a completion that comes back at once
+                            // still releases the wait.
                             this.inbs = false;
+                            this.SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 0" + i.ToString() + " FF"));
                             do
                             {
                                 Thread.Sleep(200);

@@ -132,22 +132,25 @@ namespace TCPtz.Tests
         }
 
         /// <summary>
-        /// Writes a camera reply on the line and raises the port's DataReceived as .NET would
-        /// (Mono never does), so Com_DataReceived reads it.
+        /// Writes a camera reply on the line, a chunk a read, and raises the port's DataReceived
+        /// for each as .NET would (Mono never does), so Com_DataReceived reads it.
         /// </summary>
-        public void Reply(string hex)
+        public void Reply(params string[] chunks)
         {
-            var bytes = hex.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
-            CameraOut.Write(bytes, 0, bytes.Length);
-            CameraOut.Flush();
-            var until = DateTime.Now.AddSeconds(2);
-            while (Port.BytesToRead < bytes.Length && DateTime.Now < until)
+            foreach (var hex in chunks)
             {
-                Thread.Sleep(10);
+                var bytes = hex.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
+                CameraOut.Write(bytes, 0, bytes.Length);
+                CameraOut.Flush();
+                var until = DateTime.Now.AddSeconds(2);
+                while (Port.BytesToRead < bytes.Length && DateTime.Now < until)
+                {
+                    Thread.Sleep(10);
+                }
+                var args = typeof(SerialDataReceivedEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(SerialData) }, null)
+                    .Invoke(new object[] { SerialData.Chars });
+                typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(Port, new[] { args });
             }
-            var args = typeof(SerialDataReceivedEventArgs).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(SerialData) }, null)
-                .Invoke(new object[] { SerialData.Chars });
-            typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(Port, new[] { args });
             Pump(50);
         }
 

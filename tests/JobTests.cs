@@ -42,7 +42,14 @@ namespace TCPtz.Tests
             Assert.True(Port.IsOpen);
             Press("up");
             Release("up");
-            Assert.Equal(new[] { "82 01 06 01 07 03 03 01 FF", "82 01 06 01 00 00 03 03 FF" }, Take());
+            Press("just");
+            Assert.Equal(new[] { "82 01 06 01 07 03 03 01 FF", "82 01 06 01 00 00 03 03 FF", "82 01 04 3F 02 59 FF", "82 01 04 66 03 FF" }, Take());
+            // The preset tour goes on at that head's completion.
+            Click("Cruise");
+            Assert.Equal(new[] { "82 01 04 3F 02 01 FF" }, TakeUntil("82"));
+            Reply("A0 51 FF");
+            Assert.Equal(new[] { "82 01 04 3F 02 02 FF" }, TakeUntil("82"));
+            Click("Cruise");
 
             // A port that cannot be opened leaves the controls off; none at all is said so.
             Get<ComboBox>("Serialportconf").Items.Add("/dev/tcptz-none");
@@ -153,6 +160,11 @@ namespace TCPtz.Tests
             Reply("90 51 FF");
             Assert.Equal(new[] { "81 01 04 3F 02 02 FF" }, TakeUntil("81"));
             Assert.Equal(Color.FromArgb(192, 255, 192).ToArgb(), Get<Button>("Preset2").BackColor.ToArgb());
+            // A completion split across two reads, or followed by another reply, still counts.
+            Reply("90 51", "FF");
+            Assert.Equal(new[] { "81 01 04 3F 02 03 FF" }, TakeUntil("81"));
+            Reply("90 51 FF", "90 41 FF");
+            Assert.Equal(new[] { "81 01 04 3F 02 04 FF" }, TakeUntil("81"));
 
             Click("Cruise");
             Assert.Equal("关闭预置位巡航！", Status);
