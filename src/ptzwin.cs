@@ -14,29 +14,29 @@ namespace TCPtz
 		
 	 public partial class ptzwin : Form
     {
-        private Thread Pauto;
-        private Thread TCruise;
+        private Thread autoPanThread;
+        private Thread cruiseThread;
         /// <summary>
         /// Set while the back-and-forth pan thread runs; the auto button toggles on it.
         /// </summary>
-        public bool prlaugostrat; // 自动转动状态
-        public bool Cruisestrat; // 巡航转动状态
+        public bool autoPanRunning; // 自动转动状态
+        public bool cruiseRunning; // 巡航转动状态
         /// <summary>
         /// Set only on the UI thread when a camera reply contains the completion "y0 51 FF" of the
         /// selected head (y = 8 + head, "90 51 FF" for head 1); the preset tour waits on it.
         /// </summary>
-        public bool inbs = false; // 预置位到达状态
+        public bool presetReached = false; // 预置位到达状态
         private static WebSocket4Net.WebSocket ws;
 
         SerialPort ComDevice = new SerialPort();
-        private string ptt = "81 01 06 01";
-        public string pvv = "07"; //速度
-        public string pww = "03";
+        private string panTiltPrefix = "81 01 06 01";
+        public string panSpeed = "07"; //速度
+        public string tiltSpeed = "03";
         /// <summary>
         /// Drive tail of the current move. Empty means no move is active, so a speed change alone
         /// sends nothing.
         /// </summary>
-        public string poo = "";
+        public string direction = "";
         public string place = "";
         public string Cruiseinfo = "";
         private string replyTail = "";
@@ -44,7 +44,7 @@ namespace TCPtz
         /// Direction flag for the auto pan. It flips each time the reported position falls inside
         /// the window tested for that direction.
         /// </summary>
-        public bool arl = true;
+        public bool panningLeft = true;
         //全局
         public string ptz = "1";
         public string port = "";
@@ -385,8 +385,8 @@ namespace TCPtz
         private void AddContent(string content)
         {
 
-            // Marshals onto the UI thread, so place, replyTail and Cruiseinfo are written and inbs
-            // is set there only, after the serial thread has moved on.
+            // Marshals onto the UI thread, so place, replyTail and Cruiseinfo are written and
+            // presetReached is set there only, after the serial thread has moved on.
             this.BeginInvoke((MethodInvoker)delegate()
             {
                 this.place = content;
@@ -397,7 +397,7 @@ namespace TCPtz
                 if (replies.Contains((8 + Convert.ToInt32(Ptznumber.SelectedItem.ToString())).ToString("X") + "0 51 FF")) //返回执行完成的信息
                 {
                     this.Cruiseinfo = content;
-                    this.inbs = true;
+                    this.presetReached = true;
                 }
             });
         }
@@ -405,12 +405,12 @@ namespace TCPtz
 		private void StartUp()
 		{
 			// Rebuilt on each call so a head change is picked up.
-			ptt="8" + Ptznumber.SelectedItem.ToString() + " 01 06 01";
+			panTiltPrefix="8" + Ptznumber.SelectedItem.ToString() + " 01 06 01";
 
 			// The frame is prefix, pan speed, tilt speed, direction. Up at the default speed gives
 			// "81 01 06 01 07 04 03 01 FF".
-			if (poo != "") {
-				SendData(strToHexByte(ptt + " " + pvv + " " + pww + " " + poo));
+			if (direction != "") {
+				SendData(strToHexByte(panTiltPrefix + " " + panSpeed + " " + tiltSpeed + " " + direction));
 			}
 		}
 
@@ -429,26 +429,26 @@ namespace TCPtz
             this.turnDeal(Bt.Name);
         }
         /// <summary>
-        /// An unknown key leaves poo as it was, so StartUp may resend the previous move.
+        /// An unknown key leaves direction as it was, so StartUp may resend the previous move.
         /// </summary>
         private void turnDeal(string type)
         {
             if (type == "up")
-            {poo="03 01 FF";errstr.Text="向上";}
+            {direction="03 01 FF";errstr.Text="向上";}
             if (type == "down")
-            {poo="03 02 FF";errstr.Text="向下";}
+            {direction="03 02 FF";errstr.Text="向下";}
             if (type == "left")
-            {poo="01 03 FF";errstr.Text="向左";}
+            {direction="01 03 FF";errstr.Text="向左";}
             if (type == "right")
-            {poo="02 03 FF";errstr.Text="向右";}
+            {direction="02 03 FF";errstr.Text="向右";}
             if (type == "upleft")
-            {poo="01 01 FF";errstr.Text="左上";}
+            {direction="01 01 FF";errstr.Text="左上";}
             if (type == "downleft")
-            {poo="01 02 FF";errstr.Text="左下";}
+            {direction="01 02 FF";errstr.Text="左下";}
             if (type == "upright")
-            {poo="02 01 FF";errstr.Text="右上";}
+            {direction="02 01 FF";errstr.Text="右上";}
             if (type == "downright")
-            {poo="02 02 FF";errstr.Text="右下";}
+            {direction="02 02 FF";errstr.Text="右下";}
             
             StartUp();
         }
@@ -462,7 +462,7 @@ namespace TCPtz
         {
             SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 01 00 00 03 03 FF"));
             // Cleared so a later speed-slider change does not restart movement.
-            poo = "";
+            direction = "";
         }
 
         private void stopZoom(Object sender, MouseEventArgs e)
@@ -550,15 +550,15 @@ namespace TCPtz
             string data = speed.Value.ToString();
             // Speed 1..14 maps the pan byte to hex and the tilt byte to half plus one. 7 gives
             // "07"/"04", 14 gives "0e"/"08", 1 gives "01"/"01".
-            pww = "0"+ (speed.Value/2+1).ToString();
+            tiltSpeed = "0"+ (speed.Value/2+1).ToString();
             string strValue = System.Convert.ToInt32(data).ToString("x");
             if (strValue.Length == 1)
             {
-                pvv = "0" + strValue;
+                panSpeed = "0" + strValue;
             }
             else
             {
-                pvv = strValue;
+                panSpeed = strValue;
             }
 
 			// Applies the new speed at once if a move is in progress.
@@ -574,11 +574,11 @@ namespace TCPtz
 		//转动切换
         private void rlauto_Click(object sender, EventArgs e)
         {
-            if (Cruisestrat)
+            if (cruiseRunning)
             {
                 return;
             }
-            if (prlaugostrat == false)
+            if (autoPanRunning == false)
             {
                 auto.Text = "停止";
                 Serialportconf.Enabled = false;
@@ -594,13 +594,13 @@ namespace TCPtz
                 this.right_up.Enabled = false;
                 this.right_down.Enabled = false;
                 this.PresetBox.Enabled = false;
-                prlaugostrat = true;
+                autoPanRunning = true;
 
                 this.auto.BackColor = Color.Red;
 
                 // Polls the position every 300 ms with an inquiry frame. Each reply of the
                 // expected length picks the next pan direction.
-                Pauto = new Thread(delegate()
+                autoPanThread = new Thread(delegate()
                 {
                     while (true)
                     {
@@ -610,33 +610,33 @@ namespace TCPtz
                         {
                             // Skips the first two reply bytes and reads the next four bytes as an
                             // 8-digit hex number.
-                            int ptz = Int32.Parse(this.place.Substring(6, 12).Replace(" ", ""), System.Globalization.NumberStyles.AllowHexSpecifier);
+                            int position = Int32.Parse(this.place.Substring(6, 12).Replace(" ", ""), System.Globalization.NumberStyles.AllowHexSpecifier);
 
-                            // arl true pans one way until the position enters the first window,
-                            // then reverses. arl false mirrors this against the second window.
-                            if (arl)
+                            // The head pans left until the position enters the first window, then
+                            // turns right. Panning right mirrors this against the second window.
+                            if (panningLeft)
                             {
-                                if (ptz < 252446979 && ptz >= 252053247)
+                                if (position < 252446979 && position >= 252053247)
                                 {
-                                    poo = "02 03 FF";
-                                    arl = false;
+                                    direction = "02 03 FF";
+                                    panningLeft = false;
                                 }
                                 else
                                 {
-                                    poo = "01 03 FF";
+                                    direction = "01 03 FF";
                                 }
                                 this.StartUp();
                             }
                             else
                             {
-                                if (ptz > 198915 && ptz <= 592129)
+                                if (position > 198915 && position <= 592129)
                                 {
-                                    poo = "01 03 FF";
-                                    arl = true;
+                                    direction = "01 03 FF";
+                                    panningLeft = true;
                                 }
                                 else
                                 {
-                                    poo = "02 03 FF";
+                                    direction = "02 03 FF";
                                 }
                                 this.StartUp();
                             }
@@ -645,8 +645,8 @@ namespace TCPtz
                     }
                 });
                 // Background, so it does not keep the process alive on exit.
-                Pauto.IsBackground = true;
-                Pauto.Start();
+                autoPanThread.IsBackground = true;
+                autoPanThread.Start();
                 errstr.Text = "启动云台自动转动！";
             }
             else
@@ -666,16 +666,16 @@ namespace TCPtz
                 right_down.Enabled = true;
                 
                 this.PresetBox.Enabled = true;
-                prlaugostrat = false;
+                autoPanRunning = false;
                 auto.UseVisualStyleBackColor = true;
                 // The thread is aborted before the stop frame is sent, so a poll under way cannot
                 // send a move after it.
-                if (Pauto != null)
+                if (autoPanThread != null)
                 {
-                    Pauto.Abort();
+                    autoPanThread.Abort();
                 }
                 SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 01 00 00 03 03 FF"));
-                poo = "";
+                direction = "";
 
                 errstr.Text = "关闭云台自动转动！";
             }
@@ -776,36 +776,36 @@ namespace TCPtz
         }
 
 		//预制位
-        private void xiaoguo(int pon)
+        private void highlightPreset(int preset)
         {
-            // Highlights preset pon and clears the one before it. Preset 1 clears preset 6, so the
-            // ring wraps.
-            if (pon == 1)
+            // Highlights the given preset and clears the one before it. Preset 1 clears preset 6,
+            // so the ring wraps.
+            if (preset == 1)
             {
                 Preset6.UseVisualStyleBackColor = true;
                 Preset1.BackColor = Color.FromArgb(192, 255, 192);
             }
-            if (pon == 2)
+            if (preset == 2)
             {
                 Preset1.UseVisualStyleBackColor = true;
                 Preset2.BackColor = Color.FromArgb(192, 255, 192);
             }
-            if (pon == 3)
+            if (preset == 3)
             {
                 Preset2.UseVisualStyleBackColor = true;
                 Preset3.BackColor = Color.FromArgb(192, 255, 192);
             }
-            if (pon == 4)
+            if (preset == 4)
             {
                 Preset3.UseVisualStyleBackColor = true;
                 Preset4.BackColor = Color.FromArgb(192, 255, 192);
             }
-            if (pon == 5)
+            if (preset == 5)
             {
                 Preset4.UseVisualStyleBackColor = true;
                 Preset5.BackColor = Color.FromArgb(192, 255, 192);
             }
-            if (pon == 6)
+            if (preset == 6)
             {
                 Preset5.UseVisualStyleBackColor = true;
                 Preset6.BackColor = Color.FromArgb(192, 255, 192);
@@ -816,11 +816,11 @@ namespace TCPtz
         {
             // The tour and the auto pan would drive the head at once, so neither starts while the
             // other runs.
-            if (prlaugostrat)
+            if (autoPanRunning)
             {
                 return;
             }
-            if (Cruisestrat == false)
+            if (cruiseRunning == false)
             {
                 Cruise.Text = "停止";
                 Serialportconf.Enabled = false;
@@ -848,32 +848,32 @@ namespace TCPtz
                 this.groupBox2.Enabled = false;
                 this.groupBox3.Enabled = false;
                 this.speed.Enabled = false;
-                Cruisestrat = true;
+                cruiseRunning = true;
 
                 this.Cruise.BackColor = Color.Red;
 
                 // Recalls presets 1 to 6 in turn and moves on only after a completion reply. The
                 // wait has no time limit.
-                TCruise = new Thread(delegate()
+                cruiseThread = new Thread(delegate()
                 {
                     while (true)
                     {
                         for (int i = 1; i <= 6; i++)
                         {
-                            this.xiaoguo(i);
+                            this.highlightPreset(i);
                             // Cleared before the send, so a completion that comes back at once
                             // still releases the wait.
-                            this.inbs = false;
+                            this.presetReached = false;
                             this.SendData(strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 04 3F 02 0" + i.ToString() + " FF"));
                             do
                             {
                                 Thread.Sleep(200);
-                            } while (!this.inbs);
+                            } while (!this.presetReached);
                         }
                     }
                 });
-                TCruise.IsBackground = true;
-                TCruise.Start();
+                cruiseThread.IsBackground = true;
+                cruiseThread.Start();
                 errstr.Text = "启动预置位巡航！";
             }
             else
@@ -904,7 +904,7 @@ namespace TCPtz
                 groupBox3.Enabled = true;
                 speed.Enabled = true;
 
-                Cruisestrat = false;
+                cruiseRunning = false;
                 Cruise.UseVisualStyleBackColor = true;
                 Preset1.UseVisualStyleBackColor = true;
                 Preset2.UseVisualStyleBackColor = true;
@@ -913,11 +913,11 @@ namespace TCPtz
                 Preset5.UseVisualStyleBackColor = true;
                 Preset6.UseVisualStyleBackColor = true;
 
-                if (TCruise != null)
+                if (cruiseThread != null)
                 {
                     // Abort may land while the thread is waiting or sending. The camera keeps
                     // moving to any preset already recalled.
-                    TCruise.Abort();
+                    cruiseThread.Abort();
                 }
                 errstr.Text = "关闭预置位巡航！";
             }
