@@ -205,7 +205,7 @@ namespace TCPtz
 			this.speed.Size = new System.Drawing.Size(355, 56);
 			this.speed.TabIndex = 4;
 			this.speed.Value = 7;
-			this.speed.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+			this.speed.Scroll += new System.EventHandler(this.speed_Scroll);
 			
 			//label4
 			this.label4.AutoSize = true;
@@ -257,7 +257,7 @@ namespace TCPtz
 			this.auto.TabIndex = 98;
 			this.auto.Text = "自动";
 			this.auto.UseVisualStyleBackColor = true;
-			this.auto.Click += new System.EventHandler(this.rlauto_Click);
+			this.auto.Click += new System.EventHandler(this.auto_Click);
 			
 			//left_up
 			this.left_up.Location = new System.Drawing.Point(271, 32);
@@ -586,7 +586,7 @@ namespace TCPtz
 			this.MinimizeBox = false;
 			this.Name = "ptzwin";
 			this.Text = "Visca云台";
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.ptzwin_Load);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.speed)).EndInit();

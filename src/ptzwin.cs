@@ -414,7 +414,7 @@ namespace TCPtz
 			}
 		}
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void ptzwin_Load(object sender, EventArgs e)
         {
             // Lets the worker threads and socket callbacks set control properties directly without
             // the cross-thread exception.
@@ -545,7 +545,7 @@ namespace TCPtz
             }
         }
 
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void speed_Scroll(object sender, EventArgs e)
         {
             string data = speed.Value.ToString();
             // Speed 1..14 maps the pan byte to hex and the tilt byte to half plus one. 7 gives
@@ -572,7 +572,7 @@ namespace TCPtz
         }
 
 		//转动切换
-        private void rlauto_Click(object sender, EventArgs e)
+        private void auto_Click(object sender, EventArgs e)
         {
             if (cruiseRunning)
             {
