@@ -133,7 +133,6 @@ namespace TCPtz
             JObject json = (JObject)JsonConvert.DeserializeObject("{ 'type':'ptz', 'cmd':'setPtz', 'val':'ok', 'data':{'ptzs':'" + ptzs + "', 'ports':'" + ports + "', 'ptz':'" + ptz + "', 'port':'" + port.Replace("COM", "") + "', 'rate':'" + rate + "'}}");
             //发送数据:(send(true, xxx),如果二进制数据的话，就为false)
             ws.Send(json.ToString());
-            json = null;
         }
 
         //处理服务端消息
@@ -190,7 +189,6 @@ namespace TCPtz
                     this.SendData(data);
                 }
             }
-            json = null;
         }
 
         //开启串口
@@ -213,7 +211,7 @@ namespace TCPtz
                 ComDevice.PortName = Serialportconf.SelectedItem.ToString();    //串口口号 
                 ComDevice.BaudRate = Convert.ToInt32(Baudrate.SelectedItem.ToString());     //串口波特率
                 ComDevice.Parity = Parity.None;                //无检验
-                ComDevice.DataBits = Convert.ToInt32(8);       //八位数据位
+                ComDevice.DataBits = 8;                        //八位数据位
                 ComDevice.StopBits = StopBits.One;             //一个停止位
                 try
                 {
@@ -336,9 +334,8 @@ namespace TCPtz
         //发送持续运行命令
         private void btnSend_Click(object sender, EventArgs e)
         {
-            Byte[] data = null;
             // The first byte is "8" followed by the selected head number. Head 1 gives 0x81.
-            data = strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 01 05 02 01 03 FF");
+            Byte[] data = strToHexByte("8" + Ptznumber.SelectedItem.ToString() + " 01 06 01 05 02 01 03 FF");
             this.SendData(data);
         }
 
@@ -378,7 +375,7 @@ namespace TCPtz
             {
                 // Each byte becomes two hex digits and a space. An 11-byte reply is therefore 33
                 // characters, the length the auto pan checks.
-                sb.AppendFormat("{0:x2}" + " ", data[i]);
+                sb.AppendFormat("{0:x2} ", data[i]);
             }
             this.AddContent(sb.ToString().ToUpper());
         }
@@ -547,11 +544,10 @@ namespace TCPtz
 
         private void speed_Scroll(object sender, EventArgs e)
         {
-            string data = speed.Value.ToString();
             // Speed 1..14 maps the pan byte to hex and the tilt byte to half plus one. 7 gives
             // "07"/"04", 14 gives "0e"/"08", 1 gives "01"/"01".
             tiltSpeed = "0"+ (speed.Value/2+1).ToString();
-            string strValue = System.Convert.ToInt32(data).ToString("x");
+            string strValue = speed.Value.ToString("x");
             if (strValue.Length == 1)
             {
                 panSpeed = "0" + strValue;
