@@ -6,8 +6,8 @@ namespace TCPtz.Tests
     using System.Windows.Forms;
     using Xunit;
 
-    /// <summary>The jobs a user does at the window, checked on the bytes the camera receives.</summary>
-    public class JobTests : Harness
+    /// <summary>What a user does at the window, checked on the bytes the camera receives.</summary>
+    public class WindowTests : Harness
     {
         const string Stop = "81 01 06 01 00 00 03 03 FF";
 
